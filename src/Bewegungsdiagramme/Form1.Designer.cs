@@ -203,6 +203,7 @@ partial class Form1
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        Font = new System.Drawing.Font("Segoe UI", 9F);
         ClientSize = new System.Drawing.Size(951, 566);
         Controls.Add(cGlattA);
         Controls.Add(label1);
