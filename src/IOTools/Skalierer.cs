@@ -91,7 +91,7 @@ namespace IOTools
             int pival = 0;
             try
             {
-                pival = (int)((X - _rX0) / (_rX1 - _rX0) * _pX1);
+                pival = checked((int)((X - _rX0) / (_rX1 - _rX0) * _pX1));
             }
             catch
             {
@@ -112,7 +112,7 @@ namespace IOTools
                 try
                 {
                     // The -1 places rY0 on the last row, pYmax - 1, not one row beyond it.
-                    pival = _pY1 - (int)((Y - _rY0) / (_rY1 - _rY0) * _pY1) - 1;
+                    pival = _pY1 - checked((int)((Y - _rY0) / (_rY1 - _rY0) * _pY1)) - 1;
                 }
                 catch
                 {
@@ -124,7 +124,7 @@ namespace IOTools
             {
                 try
                 {
-                    pival = (int)((Y - _rY0) / (_rY1 - _rY0) * _pY1);
+                    pival = checked((int)((Y - _rY0) / (_rY1 - _rY0) * _pY1));
                 }
                 catch
                 {
