@@ -105,6 +105,10 @@ internal class DiagZeichner
     {
       for (int j = 0; j < 3; j++)
       {
+        // A diagram whose values are all zero gets the range -1..1, so its curve and time axis lie
+        // in the middle of the cell.
+        if (MAX[i, j] == MIN[i, j])
+          (MIN[i, j], MAX[i, j]) = (-1.0, 1.0);
         for (int k = 0; k < l - 1; k++)
         {
           // Each cell is 1.0 wide with a 0.1 gap; 1.1 * i picks the column and 1.1 * j the row.

@@ -104,6 +104,13 @@ public class Form1Tests
     for (int x = 0; x < dasBildDia.BitMp.Width; x += 3)
       for (int y = 0; y < dasBildDia.BitMp.Height; y += 3)
         Assert.Equal(Color.White.ToArgb(), dasBildDia.BitMp.GetPixel(x, y).ToArgb());
+
+    // A click without moving leaves all values zero; each time axis lies in the middle of its cell.
+    using Form1 g = Aufgezeichnet(true, new Point(100, 200));
+    Bild still = Feld<Bild>(g, "dasBildDia");
+    for (int spalte = 0; spalte < 3; spalte++)
+      for (int zeile = 0; zeile < 3; zeile++)
+        Assert.Equal(Color.Black.ToArgb(), still.BitMp.GetPixel(5 + still.S.pX(1.1 * spalte + 0.5), -5 + still.S.pY(1.1 * zeile + 0.5)).ToArgb());
   }
 
   static readonly Func<Marker, double>[] V = { m => m.vX, m => m.vY, m => m.vS };
