@@ -64,6 +64,7 @@ public partial class Form1 : Form
     if (derPfad._m.Count > 1000)
     {
       AufzeichnungStoppen(); //Fail-Save
+      return;
     }
 
     derPfad.Add(MomentanX, MomentanY);
