@@ -18,10 +18,10 @@ internal class DiagZeichner
     string[,] BeschrG = { { "ax", "vx", "x" }, { "ay", "vy", "y" }, { "as", "vs", "s" } };
     const int pxM = 5;
 
-    Pen tP = new(Color.Black);
-    Pen tPr = new(Color.Red);
-    Brush tBr = new SolidBrush(Color.Black);
-    Font tF = new(FontFamily.GenericSansSerif, pxM * 2);
+    using Pen tP = new(Color.Black);
+    using Pen tPr = new(Color.Red);
+    using Brush tBr = new SolidBrush(Color.Black);
+    using Font tF = new(FontFamily.GenericSansSerif, pxM * 2);
 
 
     Z.G.Clear(Color.White);
