@@ -40,6 +40,7 @@ namespace IOTools
             // resize the bitmap.
             BitMp = new Bitmap(_PB.DisplayRectangle.Width, _PB.DisplayRectangle.Height);
 
+            _G?.Dispose();
             _G = Graphics.FromImage(BitMp);
 
             _S = new Skalierer();
