@@ -26,7 +26,7 @@ internal class DiagZeichner
 
     Z.G.Clear(Color.White);
 
-    int l = P._m.Count;
+    int l = P.Messpunkte.Count;
     double[] t = new double[l];
 
     // An empty path leaves only the cleared white surface.
@@ -36,7 +36,7 @@ internal class DiagZeichner
 
     // The time axis is scaled by the last marker's time, so every curve spans exactly one cell
     // width.
-    double T = P._m[l - 1].Zeitpunkt;
+    double T = P.Messpunkte[l - 1].Zeitpunkt;
 
 
     double[,,] dat = new double[3, 3, l];
@@ -45,16 +45,16 @@ internal class DiagZeichner
 
     for (int i = 0; i < l; i++)
     {
-      t[i] = P._m[i].Zeitpunkt;
-      dat[0, 0, i] = P._m[i].aX;
-      dat[0, 1, i] = P._m[i].vX;
-      dat[0, 2, i] = P._m[i].X;
-      dat[1, 0, i] = P._m[i].aY;
-      dat[1, 1, i] = P._m[i].vY;
-      dat[1, 2, i] = P._m[i].Y;
-      dat[2, 0, i] = P._m[i].aS;
-      dat[2, 1, i] = P._m[i].vS;
-      dat[2, 2, i] = P._m[i].S;
+      t[i] = P.Messpunkte[i].Zeitpunkt;
+      dat[0, 0, i] = P.Messpunkte[i].aX;
+      dat[0, 1, i] = P.Messpunkte[i].vX;
+      dat[0, 2, i] = P.Messpunkte[i].X;
+      dat[1, 0, i] = P.Messpunkte[i].aY;
+      dat[1, 1, i] = P.Messpunkte[i].vY;
+      dat[1, 2, i] = P.Messpunkte[i].Y;
+      dat[2, 0, i] = P.Messpunkte[i].aS;
+      dat[2, 1, i] = P.Messpunkte[i].vS;
+      dat[2, 2, i] = P.Messpunkte[i].S;
     }
 
 

@@ -61,7 +61,7 @@ public partial class Form1 : Form
   private void timer1_Tick(object sender, EventArgs e)
   {
     // Recording stops once more than 1000 markers exist.
-    if (derPfad._m.Count > 1000)
+    if (derPfad.Messpunkte.Count > 1000)
     {
       AufzeichnungStoppen(); //Fail-Save
       return;

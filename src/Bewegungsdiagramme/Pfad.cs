@@ -9,21 +9,21 @@ using System;
 /// </summary>
 internal class Pfad
 {
-  public List<Marker> _m;
+  public List<Marker> Messpunkte;
   public DateTime StartZeit;
 
   double a;  // in s
   /// <summary>
   /// The getter needs at least one marker.
   /// </summary>
-  public double GesamtZeit { get { return _m[_m.Count - 1].Zeitpunkt; } set { a = value; } }
+  public double GesamtZeit { get { return Messpunkte[Messpunkte.Count - 1].Zeitpunkt; } set { a = value; } }
   public int StartX, StartY;
 
 
 
   public Pfad()
   {
-    _m = new List<Marker>();
+    Messpunkte = new List<Marker>();
     StartZeit = DateTime.Now;
     StartX = 0;
     StartY = 0;
@@ -31,7 +31,7 @@ internal class Pfad
 
   public Pfad(int sx, int sy)
   {
-    _m = new List<Marker>();
+    Messpunkte = new List<Marker>();
     StartZeit = DateTime.Now;
     StartX = sx;
     StartY = sy;
@@ -39,7 +39,7 @@ internal class Pfad
 
   public Pfad(DateTime s, int sx, int sy)
   {
-    _m = new List<Marker>();
+    Messpunkte = new List<Marker>();
     StartZeit = s;
     StartX = sx;
     StartY = sy;
@@ -59,7 +59,7 @@ internal class Pfad
         + " ay \t"
         + " as"
         + Environment.NewLine;
-    foreach (Marker m in _m)
+    foreach (Marker m in Messpunkte)
     {
       s += m.ToString() + Environment.NewLine;
     }
@@ -88,25 +88,25 @@ internal class Pfad
   public void DurchrechnenSV(int strtIndex)
   {
     double dt = 0;
-    for (int i = strtIndex; i < _m.Count; i++)
+    for (int i = strtIndex; i < Messpunkte.Count; i++)
     {
       if (i > 0)
       {
         // S adds up straight-line steps, so a step of (3, 4) adds 5. With strtIndex > 0, marker
         // strtIndex - 1 must already hold its S.
-        _m[i].S = _m[i - 1].S + Math.Sqrt((_m[i].X - _m[i - 1].X) * (_m[i].X - _m[i - 1].X) + (_m[i].Y - _m[i - 1].Y) * (_m[i].Y - _m[i - 1].Y));
+        Messpunkte[i].S = Messpunkte[i - 1].S + Math.Sqrt((Messpunkte[i].X - Messpunkte[i - 1].X) * (Messpunkte[i].X - Messpunkte[i - 1].X) + (Messpunkte[i].Y - Messpunkte[i - 1].Y) * (Messpunkte[i].Y - Messpunkte[i - 1].Y));
         // Backward difference: the velocity at i covers the step from i - 1. Equal timestamps give
         // an infinite or NaN velocity.
-        dt = _m[i].Zeitpunkt - _m[i - 1].Zeitpunkt;
-        _m[i].vX = 1.0 * (_m[i].X - _m[i - 1].X) / dt;
-        _m[i].vY = 1.0 * (_m[i].Y - _m[i - 1].Y) / dt;
-        _m[i].vS = 1.0 * (_m[i].S - _m[i - 1].S) / dt;
+        dt = Messpunkte[i].Zeitpunkt - Messpunkte[i - 1].Zeitpunkt;
+        Messpunkte[i].vX = 1.0 * (Messpunkte[i].X - Messpunkte[i - 1].X) / dt;
+        Messpunkte[i].vY = 1.0 * (Messpunkte[i].Y - Messpunkte[i - 1].Y) / dt;
+        Messpunkte[i].vS = 1.0 * (Messpunkte[i].S - Messpunkte[i - 1].S) / dt;
       }
       else
       {
-        _m[i].vX = 0.0;
-        _m[i].vY = 0.0;
-        _m[i].vS = 0.0;
+        Messpunkte[i].vX = 0.0;
+        Messpunkte[i].vY = 0.0;
+        Messpunkte[i].vS = 0.0;
       }
 
     }
@@ -116,22 +116,22 @@ internal class Pfad
   public void DurchrechnenA(int strtIndex)
   {
     double dt = 0;
-    for (int i = strtIndex; i < _m.Count; i++)
+    for (int i = strtIndex; i < Messpunkte.Count; i++)
     {
-      if (i < _m.Count - 1)
+      if (i < Messpunkte.Count - 1)
       {
 
         // Forward difference of the velocities, so the last marker gets zero.
-        dt = _m[i + 1].Zeitpunkt - _m[i].Zeitpunkt;
-        _m[i].aX = 1.0 * (_m[i + 1].vX - _m[i].vX) / dt;
-        _m[i].aY = 1.0 * (_m[i + 1].vY - _m[i].vY) / dt;
-        _m[i].aS = 1.0 * (_m[i + 1].vS - _m[i].vS) / dt;
+        dt = Messpunkte[i + 1].Zeitpunkt - Messpunkte[i].Zeitpunkt;
+        Messpunkte[i].aX = 1.0 * (Messpunkte[i + 1].vX - Messpunkte[i].vX) / dt;
+        Messpunkte[i].aY = 1.0 * (Messpunkte[i + 1].vY - Messpunkte[i].vY) / dt;
+        Messpunkte[i].aS = 1.0 * (Messpunkte[i + 1].vS - Messpunkte[i].vS) / dt;
       }
       else
       {
-        _m[i].aX = 0.0;
-        _m[i].aY = 0.0;
-        _m[i].aS = 0.0;
+        Messpunkte[i].aX = 0.0;
+        Messpunkte[i].aY = 0.0;
+        Messpunkte[i].aS = 0.0;
       }
 
     }
@@ -143,24 +143,24 @@ internal class Pfad
   {
 
     // Results go to separate arrays, so each average uses unsmoothed neighbours.
-    double[] Vx = new double[_m.Count];
-    double[] Vy = new double[_m.Count];
-    double[] Vs = new double[_m.Count];
+    double[] Vx = new double[Messpunkte.Count];
+    double[] Vy = new double[Messpunkte.Count];
+    double[] Vs = new double[Messpunkte.Count];
     int cx;
 
-    for (int i = 0; i < _m.Count; i++)
+    for (int i = 0; i < Messpunkte.Count; i++)
     {
       cx = 0;
       // Centred window of Breite / 2 on each side, so Breite 4 averages five markers, and fewer
       // near the ends.
       for (int k = i - Breite / 2; k <= i + Breite / 2; k++)
       {
-        if (k >= 0 && k < _m.Count)
+        if (k >= 0 && k < Messpunkte.Count)
         {
           cx++;
-          Vx[i] += _m[k].vX;
-          Vy[i] += _m[k].vY;
-          Vs[i] += _m[k].vS;
+          Vx[i] += Messpunkte[k].vX;
+          Vy[i] += Messpunkte[k].vY;
+          Vs[i] += Messpunkte[k].vS;
         }
       }
       if (cx > 0)
@@ -170,11 +170,11 @@ internal class Pfad
         Vs[i] /= cx;
       }
     }
-    for (int i = 0; i < _m.Count; i++)
+    for (int i = 0; i < Messpunkte.Count; i++)
     {
-      _m[i].vX = Vx[i];
-      _m[i].vY = Vy[i];
-      _m[i].vS = Vs[i];
+      Messpunkte[i].vX = Vx[i];
+      Messpunkte[i].vY = Vy[i];
+      Messpunkte[i].vS = Vs[i];
 
     }
   }
@@ -182,22 +182,22 @@ internal class Pfad
   public void GlaettenA(int Breite)
   {
 
-    double[] Ax = new double[_m.Count];
-    double[] Ay = new double[_m.Count];
-    double[] As = new double[_m.Count];
+    double[] Ax = new double[Messpunkte.Count];
+    double[] Ay = new double[Messpunkte.Count];
+    double[] As = new double[Messpunkte.Count];
     int cx;
 
-    for (int i = 0; i < _m.Count; i++)
+    for (int i = 0; i < Messpunkte.Count; i++)
     {
       cx = 0;
       for (int k = i - Breite / 2; k <= i + Breite / 2; k++)
       {
-        if (k >= 0 && k < _m.Count)
+        if (k >= 0 && k < Messpunkte.Count)
         {
           cx++;
-          Ax[i] += _m[k].aX;
-          Ay[i] += _m[k].aY;
-          As[i] += _m[k].aS;
+          Ax[i] += Messpunkte[k].aX;
+          Ay[i] += Messpunkte[k].aY;
+          As[i] += Messpunkte[k].aS;
         }
       }
       if (cx > 0)
@@ -207,24 +207,24 @@ internal class Pfad
         As[i] /= cx;
       }
     }
-    for (int i = 0; i < _m.Count; i++)
+    for (int i = 0; i < Messpunkte.Count; i++)
     {
-      _m[i].aX = Ax[i];
-      _m[i].aY = Ay[i];
-      _m[i].aS = As[i];
+      Messpunkte[i].aX = Ax[i];
+      Messpunkte[i].aY = Ay[i];
+      Messpunkte[i].aS = As[i];
     }
   }
 
   public void Clear()
   {
-    _m.Clear();
+    Messpunkte.Clear();
     // StartX and StartY are kept.
     StartZeit = DateTime.Now;
   }
 
   public void Add(Marker marker)
   {
-    _m.Add(marker);
+    Messpunkte.Add(marker);
   }
   public void Add(int x, int y)
   {

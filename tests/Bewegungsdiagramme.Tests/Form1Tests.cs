@@ -37,7 +37,7 @@ public class Form1Tests
 
   static string[] Zeilen(Form1 f) => Tabelle(f).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
-  static Marker[] Messpunkte(Form1 f) => Feld<Pfad>(f, "derPfad")._m.ToArray();
+  static Marker[] Messpunkte(Form1 f) => Feld<Pfad>(f, "derPfad").Messpunkte.ToArray();
 
   /// <summary>
   /// Moves to and presses on the first point, then moves to each further point and lets the timer

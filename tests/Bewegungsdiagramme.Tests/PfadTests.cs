@@ -18,8 +18,8 @@ public class PfadTests
     p.Add(1.0, 13, 96);
     p.Durchrechnen();
 
-    Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 12, 16, 20 }, Werte(p._m[0]));
-    Assert.Equal(new double[] { 3, 4, 5, 6, 8, 10, -12, -16, -20 }, Werte(p._m[1]));
-    Assert.Equal(new double[] { 3, 4, 5, 0, 0, 0, 0, 0, 0 }, Werte(p._m[2]));
+    Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 12, 16, 20 }, Werte(p.Messpunkte[0]));
+    Assert.Equal(new double[] { 3, 4, 5, 6, 8, 10, -12, -16, -20 }, Werte(p.Messpunkte[1]));
+    Assert.Equal(new double[] { 3, 4, 5, 0, 0, 0, 0, 0, 0 }, Werte(p.Messpunkte[2]));
   }
 }
