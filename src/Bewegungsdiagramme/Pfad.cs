@@ -12,11 +12,11 @@ internal class Pfad
   public List<Marker> Messpunkte;
   public DateTime StartZeit;
 
-  double a;  // in s
+  double gesamtZeit;  // in s
   /// <summary>
   /// The getter needs at least one marker.
   /// </summary>
-  public double GesamtZeit { get { return Messpunkte[Messpunkte.Count - 1].Zeitpunkt; } set { a = value; } }
+  public double GesamtZeit { get { return Messpunkte[Messpunkte.Count - 1].Zeitpunkt; } set { gesamtZeit = value; } }
   public int StartX, StartY;
 
 
