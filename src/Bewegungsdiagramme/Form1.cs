@@ -94,7 +94,7 @@ public partial class Form1 : Form
 
   }
 
-  private void Form1_Resize(object? sender, EventArgs e)
+  private void Form1_Resize(object sender, EventArgs e)
   {
     // Skips rebuilding the drawing surface while the window is minimized or too small.
     if (this.WindowState != FormWindowState.Minimized && picBoxDia.Height > 50 && picBoxDia.Width > 50)
